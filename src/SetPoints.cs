@@ -149,7 +149,10 @@ namespace BRIRETO
                 if (points.Count == 0)
                 {
                     if (item.Team != FirstServe)
+                    {
                         match.Sets.CurrentSet.Lineups.HomeTeam.Rotate();
+                        homeTeamRots++;
+                    }
                 }
                 else
                 {
@@ -157,7 +160,10 @@ namespace BRIRETO
                     // rotation happens only when the serve changes hands.
                     prev = points[points.Count - 1];
                     if (item.Team != prev.Team)
+                    {
                         match.Sets.CurrentSet.Lineups.HomeTeam.Rotate();
+                        homeTeamRots++;
+                    }
                 }
                 if (item.Player != null)
                 {
@@ -196,13 +202,19 @@ namespace BRIRETO
                 if (points.Count == 0)
                 {
                     if (item.Team != FirstServe)
+                    {
                         match.Sets.CurrentSet.Lineups.AwayTeam.Rotate();
+                        awayTeamRots++;
+                    }
                 }
                 else
                 {
                     prev = points[points.Count - 1];
                     if (item.Team != prev.Team)
+                    {
                         match.Sets.CurrentSet.Lineups.AwayTeam.Rotate();
+                        awayTeamRots++;
+                    }
                 }
                 if (item.Player != null)
                 {

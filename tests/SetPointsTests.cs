@@ -56,6 +56,8 @@ namespace BRIRETO.Tests
             Assert.Equal(4, points.Count);
             Assert.Same(home[2], set.Lineups.HomeTeam[1]);
             Assert.Same(away[1], set.Lineups.AwayTeam[1]);
+            Assert.Equal(2, points.HomeTeamRotations);
+            Assert.Equal(1, points.AwayTeamRotations);
             Assert.Equal(1, home[0].Stats[1].AttackPoints);
             Assert.Equal(1, home[0].Stats[1].ServePoints);
             Assert.Equal(1, away[3].Stats[1].DefensePoints);
@@ -90,6 +92,8 @@ namespace BRIRETO.Tests
 
             Assert.Equal(new TeamEnum?[] { TeamEnum.TEAM_HOME, TeamEnum.TEAM_AWAY }, changes.Select(e => e.HasServe));
             Assert.Equal(new[] { 1, 0 }, changes.Select(e => e.Count));
+            // A rotation made by an undone point is not reversed.
+            Assert.Equal(1, points.AwayTeamRotations);
         }
     }
 }
