@@ -97,6 +97,7 @@ namespace BRIRETO
             this.dataGridViewTeam1.TabIndex = 3;
             this.dataGridViewTeam1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTeam1_CellValueChanged);
             this.dataGridViewTeam1.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridViewTeam1_UserDeletingRow);
+            this.dataGridViewTeam1.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridViewTeam1_UserAddedRow);
             // 
             // nr_home
             // 
@@ -147,6 +148,7 @@ namespace BRIRETO
             this.dataGridViewTeam2.TabIndex = 4;
             this.dataGridViewTeam2.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTeam2_CellValueChanged);
             this.dataGridViewTeam2.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridViewTeam2_UserDeletingRow);
+            this.dataGridViewTeam2.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridViewTeam2_UserAddedRow);
             // 
             // nr_away
             // 

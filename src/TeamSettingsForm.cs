@@ -138,6 +138,24 @@ namespace BRIRETO
         }
 
         /// <summary>
+        /// Mono raises CellValueChanged for the first cell typed into the new row while it is still
+        /// the new row, so the shirt branch runs again once the row is added. e.Row is the new
+        /// empty row below the one typed into.
+        /// </summary>
+        private void dataGridViewTeam1_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            this.dataGridViewTeam1_CellValueChanged(sender, new DataGridViewCellEventArgs(0, e.Row.Index - 1));
+        }
+
+        /// <summary>
+        /// Same as the home grid, for the away grid.
+        /// </summary>
+        private void dataGridViewTeam2_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            this.dataGridViewTeam2_CellValueChanged(sender, new DataGridViewCellEventArgs(0, e.Row.Index - 1));
+        }
+
+        /// <summary>
         /// Vetoes deleting a home player who has statistics or is in any set's home lineup. Rows
         /// without a shirt have no player and are deleted freely.
         /// </summary>
