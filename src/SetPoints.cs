@@ -323,8 +323,8 @@ namespace BRIRETO
         }
 
         /// <summary>
-        /// Reverses the last point's score and player stat and tells listeners who serves next.
-        /// Returns false when the set has no points.
+        /// Reverses the last point's score, rotation and player stat and tells listeners who serves
+        /// next. Returns false when the set has no points.
         /// </summary>
         public bool Undo()
         {
@@ -332,10 +332,18 @@ namespace BRIRETO
             {
                 VolleyMatch match = VolleyMatch.Instance;
             SetPoint last = points[points.Count - 1];
-            // A rotation made by the point being undone is not reversed here.
+            // As in Add, the point rotated its winner's lineup if that team did not serve it; five
+            // more rotations of the six positions turn the lineup back.
+            TeamEnum? served = points.Count > 1 ? points[points.Count - 2].Team : FirstServe;
             if (last.Team == TeamEnum.TEAM_HOME)
             {
                 homeTeamPoints--;
+                if (last.Team != served)
+                {
+                    for (int i = 0; i < 5; i++)
+                        match.Sets.CurrentSet.Lineups.HomeTeam.Rotate();
+                    homeTeamRots--;
+                }
                 if (last.Player != null)
                 {
                     switch (last.Type)
@@ -357,6 +365,12 @@ namespace BRIRETO
             else if (last.Team == TeamEnum.TEAM_AWAY)
             {
                 awayTeamPoints--;
+                if (last.Team != served)
+                {
+                    for (int i = 0; i < 5; i++)
+                        match.Sets.CurrentSet.Lineups.AwayTeam.Rotate();
+                    awayTeamRots--;
+                }
                 if (last.Player != null)
                 {
                     switch (last.Type)

@@ -74,14 +74,19 @@ namespace BRIRETO.Tests
         }
 
         [Fact]
-        public void UndoTakesBackScoreAndStatisticAndTellsWhoServes()
+        public void UndoTakesBackScoreRotationAndStatisticAndTellsWhoServes()
         {
             SetPoints points = NewSetPoints(TeamEnum.TEAM_AWAY);
             Assert.False(points.Undo());
             points.Add(new SetPoint(TeamEnum.TEAM_HOME, home[0], PointType.POINT_ATTACK));
             points.Add(new SetPoint(TeamEnum.TEAM_AWAY, away[0], PointType.POINT_SERVE));
+            points.Add(new SetPoint(TeamEnum.TEAM_AWAY, null, PointType.POINT_ATTACK));
             changes.Clear();
 
+            // Away held the serve for its last point, so that undo turns no lineup back.
+            Assert.True(points.Undo());
+            Assert.Same(away[1], set.Lineups.AwayTeam[1]);
+            Assert.Equal(1, points.AwayTeamRotations);
             Assert.True(points.Undo());
             Assert.Equal("1 - 0", points.ToString());
             Assert.Equal(0, away[0].Stats[1].ServePoints);
@@ -90,10 +95,13 @@ namespace BRIRETO.Tests
             Assert.Equal(0, home[0].Stats[1].AttackPoints);
             Assert.False(points.Undo());
 
-            Assert.Equal(new TeamEnum?[] { TeamEnum.TEAM_HOME, TeamEnum.TEAM_AWAY }, changes.Select(e => e.HasServe));
-            Assert.Equal(new[] { 1, 0 }, changes.Select(e => e.Count));
-            // A rotation made by an undone point is not reversed.
-            Assert.Equal(1, points.AwayTeamRotations);
+            Assert.Equal(new TeamEnum?[] { TeamEnum.TEAM_AWAY, TeamEnum.TEAM_HOME, TeamEnum.TEAM_AWAY }, changes.Select(e => e.HasServe));
+            Assert.Equal(new[] { 2, 1, 0 }, changes.Select(e => e.Count));
+            // The first two points were side-outs, so both lineups and counters are back at the start.
+            Assert.Same(home[0], set.Lineups.HomeTeam[1]);
+            Assert.Same(away[0], set.Lineups.AwayTeam[1]);
+            Assert.Equal(0, points.HomeTeamRotations);
+            Assert.Equal(0, points.AwayTeamRotations);
         }
     }
 }
