@@ -91,8 +91,9 @@ namespace BRIRETO
                     string name = Convert.ToString(this.dataGridViewTeam1.Rows[e.RowIndex].Cells[1].Value);
 
                     // A name typed before any shirt is not stored here. It is picked up when the
-                    // shirt is entered, because the shirt branch reads the name cell too.
-                    if (!string.IsNullOrEmpty(s) && match.HomeTeam.Players.Exists(pl => pl.Shirt == s))
+                    // shirt is entered, because the shirt branch reads the name cell too. Only a row
+                    // whose shirt is locked has a player behind it; a duplicate shirt's row has none.
+                    if (!string.IsNullOrEmpty(s) && this.dataGridViewTeam1.Rows[e.RowIndex].Cells[0].ReadOnly && match.HomeTeam.Players.Exists(pl => pl.Shirt == s))
                     {
                         match.HomeTeam.Players[s].Name = name;
                     }
@@ -128,8 +129,9 @@ namespace BRIRETO
                     string s = Convert.ToString(this.dataGridViewTeam2.Rows[e.RowIndex].Cells[0].Value);
                     string name = Convert.ToString(this.dataGridViewTeam2.Rows[e.RowIndex].Cells[1].Value);
 
-                    // Renames only a player already in the roster, looked up by shirt.
-                    if (!string.IsNullOrEmpty(s) && match.AwayTeam.Players.Exists(pl => pl.Shirt == s))
+                    // Renames only a player already in the roster, looked up by shirt, from the row
+                    // whose shirt is locked.
+                    if (!string.IsNullOrEmpty(s) && this.dataGridViewTeam2.Rows[e.RowIndex].Cells[0].ReadOnly && match.AwayTeam.Players.Exists(pl => pl.Shirt == s))
                     {
                         match.AwayTeam.Players[s].Name = name;
                     }
@@ -157,14 +159,14 @@ namespace BRIRETO
 
         /// <summary>
         /// Vetoes deleting a home player who has statistics or is in any set's home lineup. Rows
-        /// without a shirt have no player and are deleted freely.
+        /// without a locked shirt (none, or a duplicate) have no player and are deleted freely.
         /// </summary>
         private void dataGridViewTeam1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             VolleyMatch match = VolleyMatch.Instance;
             string s = Convert.ToString(e.Row.Cells[0].Value);
             string name = Convert.ToString(e.Row.Cells[1].Value);
-            if (!string.IsNullOrEmpty(s))
+            if (!string.IsNullOrEmpty(s) && e.Row.Cells[0].ReadOnly)
             {
                 Player p = match.HomeTeam.Players[s];
                 bool exists_in_lineup = false;
@@ -213,7 +215,7 @@ namespace BRIRETO
             VolleyMatch match = VolleyMatch.Instance;
             string s = Convert.ToString(e.Row.Cells[0].Value);
             string name = Convert.ToString(e.Row.Cells[1].Value);
-            if (!string.IsNullOrEmpty(s))
+            if (!string.IsNullOrEmpty(s) && e.Row.Cells[0].ReadOnly)
             {
                 Player p = match.AwayTeam.Players[s];
                 bool exists_in_lineup = false;

@@ -72,7 +72,10 @@ namespace BRIRETO.Tests
             Type(grid, 1, 1, "Cris");
             Assert.Equal("Cris", players["9"].Name);
 
+            // A duplicate shirt's row has no player behind it, so its name renames nobody.
             Type(grid, 2, 0, players[0].Shirt);
+            Type(grid, 2, 1, "Dup");
+            Assert.NotEqual("Dup", players[0].Name);
             Type(grid, 2, 0, "");
             Assert.Equal(2, players.Count);
             Assert.False(grid.Rows[2].Cells[0].ReadOnly);
@@ -89,13 +92,12 @@ namespace BRIRETO.Tests
         }
 
         /// <summary>
-        /// Raises UserDeletingRow through the grid for the player's row, closing any message box
-        /// it shows, and tells whether the deletion was cancelled.
+        /// Raises UserDeletingRow through the grid for the row, closing any message box it shows,
+        /// and tells whether the deletion was cancelled.
         /// </summary>
-        private bool Delete(DataGridView grid, Player player)
+        private bool Delete(DataGridView grid, int row)
         {
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, player.Shirt));
-            DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+            DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(grid.Rows[row]);
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (sender, e) =>
@@ -127,9 +129,13 @@ namespace BRIRETO.Tests
             Lineup lineup = TeamOf(gridName) == match.HomeTeam ? set.Lineups.HomeTeam : set.Lineups.AwayTeam;
             lineup.Add(inLineup, 1);
 
-            Assert.True(Delete(grid, scorer));
-            Assert.True(Delete(grid, inLineup));
-            Assert.False(Delete(grid, free));
+            Assert.True(Delete(grid, 0));
+            Assert.True(Delete(grid, 1));
+            // The row of a duplicate shirt goes without taking the player who has that shirt.
+            Type(grid, 3, 0, "11");
+            Assert.False(Delete(grid, 3));
+            Assert.Contains(free, players);
+            Assert.False(Delete(grid, 2));
             Assert.Equal(new[] { scorer, inLineup }, players);
         }
     }
