@@ -105,6 +105,7 @@ namespace BRIRETO
         {
             this.player = null;
             this.Text = string.Empty;
+            this.tooltip.SetToolTip(this, null);
         }
     }
 }
