@@ -165,7 +165,6 @@ namespace BRIRETO
         {
             VolleyMatch match = VolleyMatch.Instance;
             string s = Convert.ToString(e.Row.Cells[0].Value);
-            string name = Convert.ToString(e.Row.Cells[1].Value);
             if (!string.IsNullOrEmpty(s) && e.Row.Cells[0].ReadOnly)
             {
                 Player p = match.HomeTeam.Players[s];
@@ -214,7 +213,6 @@ namespace BRIRETO
         {
             VolleyMatch match = VolleyMatch.Instance;
             string s = Convert.ToString(e.Row.Cells[0].Value);
-            string name = Convert.ToString(e.Row.Cells[1].Value);
             if (!string.IsNullOrEmpty(s) && e.Row.Cells[0].ReadOnly)
             {
                 Player p = match.AwayTeam.Players[s];
